@@ -150,6 +150,7 @@ namespace ElvaLin
             // listView_Updates
             // 
             this.listView_Updates.CheckBoxes = true;
+            this.listView_Updates.ContextMenuStrip = this.contextMenuStrip_UpdateList;
             this.listView_Updates.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader_Update,
             this.columnHeader_Version,

@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Threading;
 using System.Resources;
+using System.Drawing;
 
 namespace ElvaLin
 {
@@ -422,6 +423,14 @@ namespace ElvaLin
 
         private void SetProgressBarText(ProgressBar progressBar, int percent)
         {
+            // Drawn over the bar, centred; the bar paints over it when it next repaints.
+            progressBar.Refresh();
+            using (Graphics graphics = progressBar.CreateGraphics())
+            {
+                String text = percent + "%";
+                SizeF size = graphics.MeasureString(text, progressBar.Font);
+                graphics.DrawString(text, progressBar.Font, Brushes.Black, (progressBar.Width - size.Width) / 2, (progressBar.Height - size.Height) / 2);
+            }
         }
 
         private void listView_Updates_MouseClick(object sender, MouseEventArgs e)
