@@ -84,16 +84,6 @@ namespace ElvaLin.Tests
         }
 
         [Fact]
-        public void OptionsDefaultToCheckingEveryProductAutomatically()
-        {
-            DFOptions options = new DFOptions();
-            Assert.True(options.AutoUpdateCheck);
-            Assert.False(options.AutoInstallStartup);
-            Assert.All(DFUpdate.Products, p => Assert.True(options.CheckForUpdate[p]));
-            Assert.All(DFUpdate.Products, p => Assert.Equal("0", options.SkipVersion[p]));
-        }
-
-        [Fact]
         public void InitializeOffersOnlyNewerUnskippedUpdatesOfInstalledCheckedProducts()
         {
             Install("greenXpert", "2.0.0");

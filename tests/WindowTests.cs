@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,15 +36,15 @@ namespace ElvaLin.Tests
         }
 
         [Theory]
-        [InlineData("", "Options", "Installed version: not installed")]
-        [InlineData("xx", "Options", "Installed version: not installed")]
-        [InlineData("en", "Options", "Installed version: not installed")]
-        [InlineData("nl", "Opties", "Geïnstalleerde versie: niet geïnstalleerd")]
-        [InlineData("de", "Optionen", "Installierte Version: nicht installiert")]
-        [InlineData("it", "Opzioni", "Versione installata: non installato")]
-        [InlineData("pl", "Opcje", "Zainstalowana wersja: nie zainstalowano")]
-        public void LanguageSetsTheCaptionsAndEveryControlFits(String language, String optionsTab, String notInstalled)
+        [InlineData("pl", "en", "Options", "Installed version: not installed")]
+        [InlineData("pl", "nl", "Opties", "Geïnstalleerde versie: niet geïnstalleerd")]
+        [InlineData("pl", "de", "Optionen", "Installierte Version: nicht installiert")]
+        [InlineData("pl", "it", "Opzioni", "Versione installata: non installato")]
+        [InlineData("it", "pl", "Opcje", "Zainstalowana wersja: nie zainstalowano")]
+        [InlineData("it", "xx", "Opzioni", "Versione installata: non installato")]
+        public void LanguageSetsTheCaptionsAndEveryControlFits(String systemLanguage, String language, String optionsTab, String notInstalled)
         {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(systemLanguage);
             Install("greenXpert", "2.0.0");
             Form form = Open(true, language);
 
