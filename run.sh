@@ -3,7 +3,7 @@
 # bash run.sh start [/auto] [nl|en|de|it|pl]: the same, then starts the Update-Manager instead.
 set -e
 cd "$(dirname "$0")"
-dpkg -s mono-devel xvfb xauth >/dev/null 2>&1 || { apt-get update && apt-get install -y mono-devel xvfb xauth; }
+dpkg -s mono-devel xvfb xauth >/dev/null 2>&1 || { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mono-devel xvfb xauth; }
 dotnet build stubs/Setup -o stubs/updates
 dotnet build tests
 python3 -m http.server 8731 --bind 127.0.0.1 --directory stubs/updates >/dev/null 2>&1 &
