@@ -93,7 +93,7 @@ namespace ElvaLin
             Process process = sender as Process;
             
             //Completed without failure
-            if (process.ExitCode == 1)
+            if (process.ExitCode == 0)
             {
                 // SubItems[4] is the Status column, after Update, Version, Product and Filesize.
                 listView_Updates.FindItemWithText(updateName).SubItems[4].Text = "Installation completed!";
@@ -111,7 +111,7 @@ namespace ElvaLin
 
             // The overall bar is completed only when the last file reports 100 and succeeded. Next
             // (already labelled Exit by Install) is re-enabled so the user can close.
-            if (percent == 100 && process.ExitCode == 1)
+            if (percent == 100 && process.ExitCode == 0)
             {
                 progressBar1.Style = ProgressBarStyle.Blocks;
                 progressBar1.Value = percent;
@@ -122,7 +122,7 @@ namespace ElvaLin
 
             // On any failure the overall bar is reset to 0 and Next is re-enabled, so a failed
             // step does not leave the form stuck.
-            if (process.ExitCode != 1)
+            if (process.ExitCode != 0)
             {
                 progressBar1.Style = ProgressBarStyle.Blocks;
                 progressBar1.Value = 0;

@@ -78,7 +78,8 @@ namespace ElvaLin.Tests
             WaitForInstall(form);
 
             Assert.Equal(new[] { "greenXpert 2.1: Installation completed!", "rainXpert 1.5: Installation completed!" }, RowStatus(form));
-            Assert.Contains("rainXpert 1.5 (1): Successfully installed!", Status(form));
+            Assert.Contains("rainXpert 1.5 (0): Successfully installed!", Status(form));
+            Assert.Equal(100, Find<ProgressBar>(form, "progressBar1").Value);
             Assert.Equal(100, Find<ProgressBar>(form, "progressBar2").Value);
             Next(form).PerformClick();
             Assert.True(form.IsDisposed || !form.Visible);

@@ -1,5 +1,5 @@
 // Stand-in for a product's setup program; the update server's stand-in (stubs/updates) serves it.
-// Started by the Update-Manager, without arguments, it installs nothing and ends with exit code 1,
+// Started by the Update-Manager, without arguments, it installs nothing and ends with exit code 0,
 // which the Update-Manager reads as success, or with the code in SETUP_EXIT_CODE where that is set.
 // Started by hand as "Setup.exe <product> <version>" it registers that version as installed, as a
 // product's setup does.
@@ -20,6 +20,6 @@ static class Setup
             return 0;
         }
         String exitCode = Environment.GetEnvironmentVariable("SETUP_EXIT_CODE");
-        return exitCode == null ? 1 : int.Parse(exitCode);
+        return exitCode == null ? 0 : int.Parse(exitCode);
     }
 }
